@@ -49,7 +49,7 @@ namespace Belterel.Extensions.EnumExtensons
             // GetRuntimeFields also returns the compiler-generated value__ instance field; it
             // carries no DisplayAttribute or DescriptionAttribute, so it adds no entry.
             FieldInfo[] fields = enumType.GetRuntimeFields().ToArray();
-            Dictionary<string, string> dicionary = new Dictionary<string, string>();
+            Dictionary<string, string> dictionary = new Dictionary<string, string>();
             for (int i = 0; i < fields.Length; i++)
             {
                 string description = string.Empty;
@@ -63,18 +63,18 @@ namespace Belterel.Extensions.EnumExtensons
                     {
                         description = (attr as DisplayAttribute).Name;
                         if (!string.IsNullOrEmpty(description))
-                            dicionary.Add(description, Convert.ToInt32(fields[i].GetValue(null)).ToString());
+                            dictionary.Add(description, Convert.ToInt32(fields[i].GetValue(null)).ToString());
                     }
                     else if (attr is DescriptionAttribute)
                     {
                         description = (attr as DescriptionAttribute).Description;
                         if (!string.IsNullOrEmpty(description))
-                            dicionary.Add(description, Convert.ToInt32(fields[i].GetValue(null)).ToString());
+                            dictionary.Add(description, Convert.ToInt32(fields[i].GetValue(null)).ToString());
                     }
                 }
             }
 
-            return dicionary;
+            return dictionary;
         }
 
         public static int ToInt(this Enum @this) => Convert.ToInt32(@this);
