@@ -56,8 +56,7 @@ namespace Belterel.Extensions.EnumExtensons
                 // GetCustomAttributes(false) yields every attribute on the field; DisplayAttribute
                 // is checked before DescriptionAttribute, and a field carrying both adds two
                 // entries.
-                object[] attributeArray = fields[i].GetCustomAttributes(false);
-                foreach (Attribute attr in attributeArray.Cast<Attribute>())
+                foreach (Attribute attr in fields[i].GetCustomAttributes(false))
                 {
                     if (attr is DisplayAttribute)
                     {
